@@ -30,12 +30,12 @@ namespace WindowsFormsApplication1
              nodes = root.SelectNodes("/setting/DIST_PORT1");
              foreach (XmlNode node in nodes)
              {
-                 Form1.F1Instance.numeric_Port = (decimal)(Int32.Parse(node.InnerText));
+                 Form1.F1Instance.numeric_Port = Int32.Parse(node.InnerText);
              }
              nodes = root.SelectNodes("/setting/SERV_PORT1");
              foreach (XmlNode node in nodes)
              {
-                 Form1.F1Instance.numeric_ServPort = (decimal)(Int32.Parse(node.InnerText));
+                 Form1.F1Instance.numeric_ServPort = Int32.Parse(node.InnerText);
              }
              nodes = root.SelectNodes("/setting/USER1");
              foreach (XmlNode node in nodes)
