@@ -191,12 +191,10 @@ namespace WindowsFormsApplication1
              exstr="";
              if (append)
              {
-                 System.Random r1 = new System.Random();
-                 int r2;
+                 System.Random random = new System.Random();
                  for (int i = 0; i < instr_.Length; i++)
                  {
-                     r2 = r1.Next(10);
-                     exstr += r2+ instr_.Substring(i, 1);
+                     exstr += random.Next(10) + instr_.Substring(i, 1);
                  }
              }
              else
