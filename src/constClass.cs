@@ -21,7 +21,7 @@ namespace WindowsFormsApplication1
        public const string MESSAGE_TIMEOUT_ERROR = "接続がタイムアウトしました。ネットワークの接続状態を確認してください";
        public const string MESSAGE_OTHER_ERROR = "接続できません。カメラの状態を確認してください";
        public const string MESSAGE_UNKNOWN_ERROR = "エラーが発生しました";
-       public const string DEFAULT_VLC_PATH = "C:\\Pm Files\\VideoLAN\\VLC\\";
+       public const string DEFAULT_VLC_PATH = "C:\\Program Files\\VideoLAN\\VLC\\";
        public const string DEFAULT_VLC_EXE = "vlc.exe";
     }
 }
